@@ -93,7 +93,7 @@ namespace BrameNo
             // Set up app startup directory
             try
             {
-                appStartup = Path.GetDirectoryName(Environment.ProcessPath);
+                appStartup = Path.GetDirectoryName(Application.ExecutablePath);
 
                 //Config file = appstartup + \ExtKonfig\winVart.dat
                 winVart = WindowsIdentity.GetCurrent().Name;
@@ -107,7 +107,7 @@ namespace BrameNo
             // Set up app defaults file
             try
             {
-                appStartup = Path.GetDirectoryName(Environment.ProcessPath);
+                appStartup = Path.GetDirectoryName(Application.ExecutablePath);
 
                 //Defaults file = appstartup + \mailDef.dat
                 defaultsFile = appStartup + "\\\\mailDef.dat";
@@ -157,7 +157,7 @@ namespace BrameNo
 
             try
             {
-                appStartup = Path.GetDirectoryName(Environment.ProcessPath);
+                appStartup = Path.GetDirectoryName(Application.ExecutablePath);
 
                 //Translation file = appstartup + \translation.txt
                 translationFile = appStartup + "\\\\translation.txt";

@@ -147,7 +147,7 @@ namespace ZalviVex.Email
             var result = await pubApp.AcquireTokenInteractive(scopes)
                                       .WithAccount(accounts.FirstOrDefault())
                                       .WithUseEmbeddedWebView(true)
-                                      .WithPrompt(Prompt.SelectAccount)
+                                      .WithPrompt(Microsoft.Identity.Client.Prompt.SelectAccount)
                                       .ExecuteAsync().ConfigureAwait(false);
 
             return result.Account;

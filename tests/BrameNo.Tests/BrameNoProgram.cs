@@ -1,0 +1,53 @@
+using System.Diagnostics;
+using System.Security.Principal;
+
+namespace BrameNo.Tests
+{
+    /// <summary>
+    /// Starts the built BrameNo.exe under Mono as the ERP starts it, and writes the files that
+    /// the program reads beside it.
+    /// </summary>
+    internal static class BrameNoProgram
+    {
+        public const string Key = "LAUNCH_KEY_PLACEHOLDER";
+
+        public static string Folder => AppDomain.CurrentDomain.BaseDirectory;
+
+        public static string SettingsFile =>
+            Path.Combine(Folder, "ExtKonfig", WindowsIdentity.GetCurrent().Name.Replace("\\", "_") + ".dat");
+
+        public static Process Start(params string[] args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", Quote(Path.Combine(Folder, "BrameNo.exe")) + " " + string.Join(" ", args.Select(Quote)))
+            {
+                UseShellExecute = false,
+                WorkingDirectory = Folder,
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return Process.Start(info);
+        }
+
+        /// <summary>Runs the program to its end and gives its exit code.</summary>
+        public static int Run(params string[] args)
+        {
+            using (Process process = Start(args))
+            {
+                if (!process.WaitForExit(60000))
+                {
+                    process.Kill();
+                    throw new TimeoutException("BrameNo did not end: " + string.Join(" ", args));
+                }
+                return process.ExitCode;
+            }
+        }
+
+        /// <summary>Writes the user's SMTP settings: host, port, SSL off, sender, no password.</summary>
+        public static void WriteSmtpSettings(int port, string sender)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
+            File.WriteAllLines(SettingsFile, new[] { "127.0.0.1", port.ToString(), "false", sender, "", "", "NORMAL", "0" });
+        }
+
+        private static string Quote(string arg) => "\"" + arg.Replace("\"", "\\\"") + "\"";
+    }
+}
