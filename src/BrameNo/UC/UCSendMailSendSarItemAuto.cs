@@ -107,9 +107,9 @@ namespace BrameNo.UC
                     SendInfo sendInfo = new SendInfo();
                     sendInfo.SendInfoH += new SendInfo.SendInfoHandler(sendInfo_SendInfoH);
                     string error = await MailSender.SendMailMsg(sendInfo, mailPars, mailMsg);
-                    // A non-empty error string means the send failed. Both branches record the
+                    // Any result other than "OK" means the send failed. Both branches record the
                     // time, the message and the server settings used, with the two flags swapped.
-                    if (error.Length > 0)
+                    if (error != "OK")
                     {
                         ta.MailSendRezUpd((int)int.Parse(MSendSarID), (DateTime)DateTime.Now, error, (bool?)true, (bool?)false, mailPars.Email, mailPars.Host, mailPars.Username, mailPars.SSL, mailPars.Port);
                         // A failed row clears ok, but the remaining rows are still sent.

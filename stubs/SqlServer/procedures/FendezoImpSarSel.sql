@@ -1,0 +1,4 @@
+SELECT DefFailuKatalogas, ImpFailoKelias, SheetName, NuskaitymoRegionas, TuriAntraste, GalimaPridetiEil,
+    GalimaRedaguoti, GalimaIstrintiEil, ColumnsNames, PerkeltiPoEilSk
+FROM dbo.FendezoImpSar
+WHERE FendezoImpSarID = @FendezoImpSarID;
