@@ -48,7 +48,6 @@ namespace BrameNo.Tests
                 using (Process program = BrameNoProgram.Start("3", BrameNoProgram.Key, "4.0.0", db.ConnectionString, "7"))
                 {
                     string window = Screen.WaitWindow("Fendezo el. laiško siuntimas");
-                    Thread.Sleep(1000);
                     Screen.ReplaceText(window, 250, 245, "Order 7 edited");
                     Screen.Click(window, 258, 574);
                     for (int i = 0; i < 100 && !Equals(db.Query(Result, 7).Single()[0], true); i++) Thread.Sleep(100);

@@ -17,7 +17,12 @@ namespace BrameNo.Tests
             for (int i = 0; i < 300; i++)
             {
                 string[] windows = XDoTool("search --onlyvisible --name \"" + pattern + "\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-                if (windows.Length >= atLeast) return windows.Last();
+                if (windows.Length >= atLeast)
+                {
+                    // The window is shown before the tool fills it.
+                    Thread.Sleep(1500);
+                    return windows.Last();
+                }
                 Thread.Sleep(100);
             }
             throw new TimeoutException("No window \"" + title + "\".");
