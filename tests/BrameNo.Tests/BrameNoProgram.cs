@@ -16,7 +16,10 @@ namespace BrameNo.Tests
         public static string SettingsFile =>
             Path.Combine(Folder, "ExtKonfig", WindowsIdentity.GetCurrent().Name.Replace("\\", "_") + ".dat");
 
-        public static Process Start(params string[] args)
+        public static Process Start(params string[] args) => Start(info => { }, args);
+
+        /// <summary>Starts the program after setup has changed how it is started.</summary>
+        public static Process Start(Action<ProcessStartInfo> setup, params string[] args)
         {
             ProcessStartInfo info = new ProcessStartInfo("mono", Quote(Path.Combine(Folder, "BrameNo.exe")) + " " + string.Join(" ", args.Select(Quote)))
             {
@@ -24,7 +27,19 @@ namespace BrameNo.Tests
                 WorkingDirectory = Folder,
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            setup(info);
             return Process.Start(info);
+        }
+
+        /// <summary>Waits for the program to end and gives its exit code.</summary>
+        public static int ExitCode(Process process)
+        {
+            if (!process.WaitForExit(60000))
+            {
+                process.Kill();
+                throw new TimeoutException("BrameNo did not end.");
+            }
+            return process.ExitCode;
         }
 
         /// <summary>Runs the program to its end and gives its exit code.</summary>
@@ -32,14 +47,12 @@ namespace BrameNo.Tests
         {
             using (Process process = Start(args))
             {
-                if (!process.WaitForExit(60000))
-                {
-                    process.Kill();
-                    throw new TimeoutException("BrameNo did not end: " + string.Join(" ", args));
-                }
-                return process.ExitCode;
+                return ExitCode(process);
             }
         }
+
+        /// <summary>The mail defaults (mailDef.dat) beside the program.</summary>
+        public static string DefaultsFile => Path.Combine(Folder, "mailDef.dat");
 
         /// <summary>Writes the user's SMTP settings: host, port, SSL off, sender, no password.</summary>
         public static void WriteSmtpSettings(int port, string sender)

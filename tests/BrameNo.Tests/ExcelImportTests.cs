@@ -32,8 +32,7 @@ namespace BrameNo.Tests
                 using (Process program = BrameNoProgram.Start("7", BrameNoProgram.Key, "4.0.0", db.ConnectionString, "5"))
                 {
                     Screen.Click(Screen.WaitWindow("Importas iš MS Excel"), 258, 574);
-                    Assert.True(program.WaitForExit(30000));
-                    Assert.Equal(0, program.ExitCode);
+                    Assert.Equal(0, BrameNoProgram.ExitCode(program));
                 }
 
                 Assert.Equal(new object[] { 0, "Suimportuota", file }, db.Query(Outcome, 5).Single());
@@ -55,8 +54,7 @@ namespace BrameNo.Tests
                     Assert.Equal(101, outcome[0]);
                     Assert.Contains("F51", (string)outcome[1]);
                     Screen.Click(window, 420, 574);
-                    Assert.True(program.WaitForExit(30000));
-                    Assert.Equal(1223 % 256, program.ExitCode);
+                    Assert.Equal(1223 % 256, BrameNoProgram.ExitCode(program));
                 }
                 Assert.Empty(db.Query(Rows, 6));
             }
@@ -79,8 +77,7 @@ namespace BrameNo.Tests
                     string window = Screen.WaitWindow("Importas iš MS Excel");
                     Screen.Click(window, 60, 90);
                     Screen.Click(window, 258, 574);
-                    Assert.True(program.WaitForExit(30000));
-                    Assert.Equal(0, program.ExitCode);
+                    Assert.Equal(0, BrameNoProgram.ExitCode(program));
                 }
 
                 List<object[]> rows = db.Query(Rows, 9);

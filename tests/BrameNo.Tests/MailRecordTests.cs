@@ -58,15 +58,13 @@ namespace BrameNo.Tests
                     Assert.Contains("Subject: Order 7 edited", Assert.Single(smtp.Messages));
 
                     Screen.Click(window, 420, 574);
-                    Assert.True(program.WaitForExit(30000));
-                    Assert.Equal(Cancelled, program.ExitCode);
+                    Assert.Equal(Cancelled, BrameNoProgram.ExitCode(program));
                 }
 
                 using (Process program = BrameNoProgram.Start("3", BrameNoProgram.Key, "4.0.0", db.ConnectionString, "8"))
                 {
                     Screen.AnswerMessageBox("Fendezo el. laiško siuntimas");
-                    Assert.True(program.WaitForExit(30000));
-                    Assert.Equal(13, program.ExitCode);
+                    Assert.Equal(13, BrameNoProgram.ExitCode(program));
                 }
             }
         }

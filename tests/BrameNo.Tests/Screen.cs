@@ -28,9 +28,10 @@ namespace BrameNo.Tests
             throw new TimeoutException("No window \"" + title + "\".");
         }
 
-        /// <summary>Clicks at x, y inside the window.</summary>
+        /// <summary>Clicks at x, y inside the window, which takes the keyboard.</summary>
         public static void Click(string window, int x, int y)
         {
+            XDoTool("windowfocus --sync " + window);
             XDoTool("mousemove --window " + window + " " + x + " " + y + " click 1");
             Thread.Sleep(300);
         }
@@ -40,10 +41,26 @@ namespace BrameNo.Tests
         {
             Click(window, x, y);
             XDoTool("key End shift+Home");
+            Type(text);
+        }
+
+        /// <summary>Types text, quoted for the xdotool command line.</summary>
+        public static void Type(string text)
+        {
             XDoTool("type --delay 20 \"" + text + "\"");
         }
 
-        /// <summary>Presses Return in a message box with that title, the second window of the name.</summary>
+        /// <summary>Presses keys in the window that has the keyboard.</summary>
+        public static void Key(string keys)
+        {
+            XDoTool("key " + keys);
+            Thread.Sleep(300);
+        }
+
+        /// <summary>
+        /// Presses Return in a message box with that title, by default the second window of that
+        /// title; a message box with no title is found by its OK button.
+        /// </summary>
         public static void AnswerMessageBox(string title, int windowsOfThatTitle = 2)
         {
             XDoTool("windowfocus --sync " + WaitWindow(title, windowsOfThatTitle) + " key Return");
