@@ -11,6 +11,9 @@ namespace BrameNo.Tests
     {
         public const string Key = "LAUNCH_KEY_PLACEHOLDER";
 
+        /// <summary>Exit code 1223, a window closed without the tool's work, as Linux passes it on (modulo 256).</summary>
+        public const int Cancelled = 1223 % 256;
+
         public static string Folder => AppDomain.CurrentDomain.BaseDirectory;
 
         public static string SettingsFile =>

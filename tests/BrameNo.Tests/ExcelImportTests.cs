@@ -54,7 +54,7 @@ namespace BrameNo.Tests
                     Assert.Equal(101, outcome[0]);
                     Assert.Contains("F51", (string)outcome[1]);
                     Screen.Click(window, 420, 574);
-                    Assert.Equal(1223 % 256, BrameNoProgram.ExitCode(program));
+                    Assert.Equal(BrameNoProgram.Cancelled, BrameNoProgram.ExitCode(program));
                 }
                 Assert.Empty(db.Query(Rows, 6));
             }

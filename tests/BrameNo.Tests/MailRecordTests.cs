@@ -8,8 +8,6 @@ namespace BrameNo.Tests
     {
         private const string Insert = "INSERT INTO dbo.MailSendSar (MailSendSarID, Recipients, CC, BCC, Subject, Message, AttachPath, Priority) VALUES (@p0, @p1, @p2, '', @p3, @p4, @p5, @p6)";
         private const string Result = "SELECT IsSent, IsError, ErrMessage, SentFromEmail, SentFromHostname, SentUsingPort, SentDate, Subject FROM dbo.MailSendSar WHERE MailSendSarID = @p0";
-        // Exit codes reach the caller modulo 256 on Linux.
-        private const int Cancelled = 1223 % 256;
 
         [Fact]
         public void Tool5SendsTheRecordAndRecordsEachResult()
@@ -58,7 +56,7 @@ namespace BrameNo.Tests
                     Assert.Contains("Subject: Order 7 edited", Assert.Single(smtp.Messages));
 
                     Screen.Click(window, 420, 574);
-                    Assert.Equal(Cancelled, BrameNoProgram.ExitCode(program));
+                    Assert.Equal(BrameNoProgram.Cancelled, BrameNoProgram.ExitCode(program));
                 }
 
                 using (Process program = BrameNoProgram.Start("3", BrameNoProgram.Key, "4.0.0", db.ConnectionString, "8"))

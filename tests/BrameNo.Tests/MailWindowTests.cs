@@ -8,7 +8,6 @@ namespace BrameNo.Tests
     {
         private const string MailWindow = "Fendezo el. pašto siuntimas";
         private const string SettingsDialog = "El. pašto parametrų konfigūravimas";
-        private const int Cancelled = 1223 % 256;
 
         [Fact]
         public void Tool2SendsTheEditedMessageAndEndsWith0OnlyAfterASend()
@@ -46,7 +45,7 @@ namespace BrameNo.Tests
                 using (Process program = BrameNoProgram.Start("2", BrameNoProgram.Key, "4.0.0"))
                 {
                     Screen.Click(Screen.WaitWindow(MailWindow), 424, 579);
-                    Assert.Equal(Cancelled, BrameNoProgram.ExitCode(program));
+                    Assert.Equal(BrameNoProgram.Cancelled, BrameNoProgram.ExitCode(program));
                 }
             }
         }
@@ -89,7 +88,7 @@ namespace BrameNo.Tests
                         Screen.Click(dialog, 223, 562);
                         Screen.Click(dialog, 504, 562);
                         Screen.Click(Screen.WaitWindow(MailWindow), 424, 579);
-                        Assert.Equal(Cancelled, BrameNoProgram.ExitCode(program));
+                        Assert.Equal(BrameNoProgram.Cancelled, BrameNoProgram.ExitCode(program));
                     }
 
                     Assert.Equal(new[] { "localhost", smtp.Port.ToString(), "false", "LOW", "0", "", "", "true", "false" }, File.ReadAllLines(BrameNoProgram.DefaultsFile));

@@ -63,7 +63,7 @@ namespace BrameNo.Tests
                 using (Process program = BrameNoProgram.Start("2", BrameNoProgram.Key, "4.0.0"))
                 {
                     Screen.Click(Screen.WaitWindow("Translated mail window"), 424, 579);
-                    Assert.Equal(1223 % 256, BrameNoProgram.ExitCode(program));
+                    Assert.Equal(BrameNoProgram.Cancelled, BrameNoProgram.ExitCode(program));
                 }
             }
             finally
@@ -83,7 +83,7 @@ namespace BrameNo.Tests
                     Assert.Contains("[UI thread]", File.ReadAllText(log));
                     Assert.Contains("DuplicateNameException", File.ReadAllText(log));
                     Screen.Click(window, 420, 574);
-                    Assert.Equal(1223 % 256, BrameNoProgram.ExitCode(program));
+                    Assert.Equal(BrameNoProgram.Cancelled, BrameNoProgram.ExitCode(program));
                 }
             }
         }

@@ -20,6 +20,18 @@ namespace BrameNo.DataAccess
         }
 
         /// <summary>
+        /// Fills table with the rows that the call returns.
+        /// </summary>
+        public static T Fill<T>(T table, SqlCommand command) where T : DataTable
+        {
+            using (SqlDataAdapter adapter = new SqlDataAdapter(command))
+            {
+                adapter.Fill(table);
+            }
+            return table;
+        }
+
+        /// <summary>
         /// Opens the connection for the call when it is closed, and closes it again afterwards.
         /// </summary>
         public static int Execute(SqlCommand command)

@@ -24,12 +24,7 @@ namespace BrameNo.DataAccess.UCExcelImport.dsFendezoImportTableAdapters
 
         public dsFendezoImport.FendezoImpSarSelDataTable GetData(long? fendezoImpSarID)
         {
-            dsFendezoImport.FendezoImpSarSelDataTable table = new dsFendezoImport.FendezoImpSarSelDataTable();
-            using (SqlDataAdapter adapter = new SqlDataAdapter(StoredProcedure.Create(Connection, "FendezoImpSarSel", ("@FendezoImpSarID", fendezoImpSarID))))
-            {
-                adapter.Fill(table);
-            }
-            return table;
+            return StoredProcedure.Fill(new dsFendezoImport.FendezoImpSarSelDataTable(), StoredProcedure.Create(Connection, "FendezoImpSarSel", ("@FendezoImpSarID", fendezoImpSarID)));
         }
 
         /// <summary>

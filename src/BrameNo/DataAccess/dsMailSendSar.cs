@@ -29,12 +29,7 @@ namespace BrameNo.DataAccess.UCSendMailSendSarItem.dsMailSendSarTableAdapters
 
         public dsMailSendSar.MailSendInitSelDataTable GetData(int? mailSendSarID)
         {
-            dsMailSendSar.MailSendInitSelDataTable table = new dsMailSendSar.MailSendInitSelDataTable();
-            using (SqlDataAdapter adapter = new SqlDataAdapter(StoredProcedure.Create(Connection, "MailSendInitSel", ("@MailSendSarID", mailSendSarID))))
-            {
-                adapter.Fill(table);
-            }
-            return table;
+            return StoredProcedure.Fill(new dsMailSendSar.MailSendInitSelDataTable(), StoredProcedure.Create(Connection, "MailSendInitSel", ("@MailSendSarID", mailSendSarID)));
         }
 
         public int MailSendInfoUpd(int? mailSendSarID, string recipients, string cc, string bcc, string subject, string message, string attachPath, string priority)
