@@ -709,7 +709,7 @@ namespace BrameNo
 							{
 								MailPars testMailPars = new MailPars(false);
 								testMailPars.Host = this.tbxHost.Text;
-								testMailPars.Port = int.Parse(this.tbxPort.Text);
+								testMailPars.Port = this.mailPars.Port;
 								if (this.chxSSL.Checked)
 								{
 									testMailPars.SSL = true;

@@ -17,7 +17,8 @@ namespace BrameNo.Tests
             XlsxFile.Write(file, "Duomenys", new[]
             {
                 new object[] { "Prekė", "Kiekis", "Data" },
-                new object[] { "Obuoliai", 12.5, new DateTime(2024, 1, 31) },
+                // The date column's type and format come from its first non-empty cell.
+                new object[] { "Obuoliai", 12.5 },
                 new object[] { "O'Brien", 3.0, new DateTime(2024, 2, 1) },
                 new object[] { "Kriaušės", 7.0, new DateTime(2024, 2, 2) },
                 new object[0],
@@ -40,7 +41,7 @@ namespace BrameNo.Tests
                 Assert.Equal(new object[] { -3, "General|General", "General|General", "DateTime|yyyy-mm-dd" }, rows[0]);
                 Assert.Equal(new object[] { -2, "Text", "Number", "Number" }, rows[1]);
                 Assert.Equal(new object[] { -1, "Prekė", "Kiekis", "Data" }, rows[2]);
-                Assert.Equal(new object[] { 1, "Obuoliai", "12.5", "2024-01-31" }, rows[3]);
+                Assert.Equal(new object[] { 1, "Obuoliai", "12.5", DBNull.Value }, rows[3]);
                 Assert.Equal(new object[] { 2, "O'Brien", "3", "2024-02-01" }, rows[4]);
                 Assert.Equal(new object[] { 3, "Kriaušės", "7", "2024-02-02" }, rows[5]);
                 Assert.Equal(6, rows.Count);
@@ -62,9 +63,12 @@ namespace BrameNo.Tests
         [Fact]
         public void Tool7ImportsRowsPastedIntoTheConfiguredColumns()
         {
+            // The one-column file read at the start gives no types to the two pasted columns.
+            string file = Path.Combine(Path.GetTempPath(), "brameno-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            XlsxFile.Write(file, "Sheet1", new[] { new object[] { "Failas" } });
             using (SqlServerStandIn db = new SqlServerStandIn())
             {
-                db.Execute("INSERT INTO dbo.FendezoImpSar (FendezoImpSarID, ColumnsNames) VALUES (@p0, @p1)", 9, "Kodas;Pavadinimas");
+                db.Execute("INSERT INTO dbo.FendezoImpSar (FendezoImpSarID, ColumnsNames, ImpFailoKelias) VALUES (@p0, @p1, @p2)", 9, "Kodas;Pavadinimas", file);
                 using (Process clipboard = Process.Start(new ProcessStartInfo("xclip", "-selection clipboard") { UseShellExecute = false, RedirectStandardInput = true }))
                 {
                     clipboard.StandardInput.Write("K1\tPirmas\r\nK2\r\n");

@@ -41,23 +41,27 @@ namespace BrameNo.Tests
             using (SqlServerStandIn db = new SqlServerStandIn())
             {
                 BrameNoProgram.WriteSmtpSettings(smtp.Port, "erp@example.com");
-                db.Execute(Insert, 7, "to@example.com", "", "Order 7", "Order body", "", "NORMAL");
+                // Large enough that the send still runs when a second click on Send comes.
+                string attachment = Path.GetTempFileName();
+                File.WriteAllBytes(attachment, new byte[20 * 1024 * 1024]);
+                db.Execute(Insert, 7, "to@example.com", "", "Order 7", "Order body", attachment, "NORMAL");
 
                 using (Process program = BrameNoProgram.Start("3", BrameNoProgram.Key, "4.0.0", db.ConnectionString, "7"))
                 {
                     string window = Screen.WaitWindow("Fendezo el. laiško siuntimas");
                     Screen.ReplaceText(window, 250, 245, "Order 7 edited");
                     Screen.Click(window, 258, 574);
+                    Screen.Click(window, 258, 574);
                     for (int i = 0; i < 100 && !Equals(db.Query(Result, 7).Single()[0], true); i++) Thread.Sleep(100);
 
                     object[] row = db.Query(Result, 7).Single();
                     Assert.Equal(new object[] { true, false, "OK", "erp@example.com" }, row.Take(4));
                     Assert.Equal("Order 7 edited", row[7]);
-                    Assert.Contains("Subject: Order 7 edited", Assert.Single(smtp.Messages));
 
                     Screen.Click(window, 420, 574);
                     Assert.Equal(BrameNoProgram.Cancelled, BrameNoProgram.ExitCode(program));
                 }
+                Assert.Contains("Subject: Order 7 edited", Assert.Single(smtp.Messages));
 
                 using (Process program = BrameNoProgram.Start("3", BrameNoProgram.Key, "4.0.0", db.ConnectionString, "8"))
                 {

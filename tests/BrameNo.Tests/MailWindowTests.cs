@@ -15,8 +15,9 @@ namespace BrameNo.Tests
             using (SmtpServer smtp = new SmtpServer())
             {
                 BrameNoProgram.WriteSmtpSettings(smtp.Port, "sender@example.com");
+                // Large enough that the send still runs when a second click on Send comes.
                 string attachment = Path.GetTempFileName();
-                File.WriteAllText(attachment, "report");
+                File.WriteAllBytes(attachment, new byte[20 * 1024 * 1024]);
 
                 using (Process program = BrameNoProgram.Start("2", BrameNoProgram.Key, "ignored@example.com", "to@example.com", "bcc@example.com", "cc@example.com",
                     "Weekly report", "Report body", attachment + ";" + attachment + ".missing"))
@@ -29,6 +30,7 @@ namespace BrameNo.Tests
                     Screen.Click(window, 74, 445);
                     Screen.Click(window, 453, 451);
                     Screen.Click(window, 258, 199);
+                    Screen.Click(window, 258, 579);
                     Screen.Click(window, 258, 579);
                     Screen.Click(window, 424, 579);
                     Assert.Equal(0, BrameNoProgram.ExitCode(program));
@@ -79,6 +81,19 @@ namespace BrameNo.Tests
                         string message = Assert.Single(smtp.Messages);
                         Assert.Contains("X-RcptTo: test@example.com", message);
                         Assert.Contains("X-MailFrom: sender@example.com", message);
+
+                        // An empty port is saved as 25, and the test send goes there.
+                        using (SmtpServer port25 = new SmtpServer(25))
+                        {
+                            Screen.ReplaceText(dialog, 200, 226, " ");
+                            Screen.Key("BackSpace");
+                            Screen.Click(dialog, 564, 370);
+                            Screen.ReplaceText(Screen.WaitWindow("Bandomojo laiško siuntimas"), 100, 50, "port@example.com");
+                            Screen.Key("Return");
+                            for (int i = 0; i < 50 && port25.Messages.Length == 0; i++) Thread.Sleep(100);
+                            Assert.Contains("X-RcptTo: port@example.com", Assert.Single(port25.Messages));
+                        }
+                        Screen.ReplaceText(dialog, 200, 226, smtp.Port.ToString());
 
                         // Save as defaults, change the host, and reset it from the defaults.
                         Screen.ReplaceText(dialog, 432, 198, "localhost");

@@ -13,9 +13,10 @@ namespace BrameNo.Tests
         private readonly Process process;
         private readonly string maildir = Path.Combine(Path.GetTempPath(), "brameno-mail-" + Guid.NewGuid().ToString("N"));
 
-        public SmtpServer()
+        /// <summary>Listens on port, or on a free port when port is 0.</summary>
+        public SmtpServer(int port = 0)
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            TcpListener probe = new TcpListener(IPAddress.Loopback, port);
             probe.Start();
             Port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();

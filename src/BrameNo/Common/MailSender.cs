@@ -66,7 +66,7 @@ namespace BrameNo.Common
         /// seconds for sign-in. On timeout the field keeps its previous value, which is empty until
         /// the first successful sign-in.
         /// </summary>
-        public static async void GetAccount(EmailClient emailClient, bool largeAtt)
+        public static void GetAccount(EmailClient emailClient, bool largeAtt)
         {
             try
             {
@@ -283,7 +283,7 @@ namespace BrameNo.Common
 
                 if (sendInfoH != null) sendInfoH.SendText(Program.TranslateText("SEMAIL", "Prašome palaukti, vykdomas el. laiško siuntimas..."));
 
-                MailMessage mailMsg = new MailMessage();
+                using MailMessage mailMsg = new MailMessage();
 
                 for (int i = 0; i < to.Length; i++)
                 {
@@ -383,7 +383,7 @@ namespace BrameNo.Common
                 // SmtpClient.
                 ServicePointManager.SecurityProtocol = (SecurityProtocolType.Tls12 | SecurityProtocolType.Tls13);
 
-                SmtpClient smtpClient = new SmtpClient(host, port);
+                using SmtpClient smtpClient = new SmtpClient(host, port);
                 NetworkCredential loginInfo = new NetworkCredential(user, password);
                 smtpClient.Credentials = loginInfo;
 

@@ -148,7 +148,7 @@ namespace BrameNo.Common
 
                 if (sendInfoH != null) sendInfoH.SendText(Program.TranslateText("SEMAIL", "Prašome palaukti, vykdomas el. laiško siuntimas..."));
 
-                MailMessage mailMsg = new MailMessage();
+                using MailMessage mailMsg = new MailMessage();
 
                 for (int i = 0; i < to.Length; i++)
                 {
@@ -250,6 +250,7 @@ namespace BrameNo.Common
                 if (userCredEmail.UserCredential != null && userCredEmail.Email != "")
                 {
                     mailMsg.From = new MailAddress(userCredEmail.Email);
+                    fromEmail = userCredEmail.Email;
                     if (sendInfoH != null) sendInfoH.SendEmail(userCredEmail.Email);
 
                     BaseClientService.Initializer initializer = new BaseClientService.Initializer { HttpClientInitializer = userCredEmail.UserCredential };

@@ -80,6 +80,7 @@ namespace BrameNo.UC
 		{
 			this.connString = connString;
 			this.fendezoImpSarID = fendezoImpSarID;
+			this.parentForm = parentForm;
 			// The UI is built only when p equals the expected launch key. Otherwise the process
 			// exits with code 87 before any control exists.
 			if (p == "LAUNCH_KEY_PLACEHOLDER") InitializeComponent(); else { ok = false; Environment.Exit(87); }
@@ -139,9 +140,8 @@ namespace BrameNo.UC
 					string rowTypes1Init = "";
 					string rowTypes2 = "";
 					string rowTypes3 = "";
-					// Type and format rows are added only when the dictionaries hold entries. If
-					// no file was read before a paste, both are empty and only the caption row is
-					// written.
+					// Type and format rows are added only when the dictionaries hold entries. A
+					// paste empties both, so only the caption row is written for pasted data.
 					if (valTypes != null && valTypes.Count > 0)
 					{
 						rowTypes1Init = " UNION ALL SELECT " + fendezoImpSarID.ToString();
@@ -583,9 +583,8 @@ namespace BrameNo.UC
 				return null;
 			}
 
-			// FileMode.Open without a FileAccess argument opens the file read/write. A file locked
-			// by another program fails here, and the caller's catch shows the message.
-			using (Stream input = new FileStream(path, FileMode.Open))
+			// The file is opened for reading only, and may stay open for writing in another program.
+			using (Stream input = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			{
 				wb = ebookFormatProvider.Import(input, new TimeSpan(0, 5, 0));
 			}
@@ -657,15 +656,17 @@ namespace BrameNo.UC
 							// rows can only replace a type that is still "Empty".
 							if (!startField) valTypes.Add(j, ws.Cells[i, j].GetValue().Value.ResultValueType.ToString());
 
-							// So each column's type is taken from its first non-empty cell.
-							if (startField && valTypes[j] == "Empty")
+							// So each column's type, and with it its format, is taken from its first
+							// non-empty cell.
+							bool typeEmpty = startField && valTypes[j] == "Empty";
+							if (typeEmpty)
 							{
 								var testT = ws.Cells[i, j].GetValue().Value.ResultValueType.ToString();
 								if (testT != "Empty") valTypes[j] = testT;
 							}
 
 							if (!startFormat) valFormat.Add(j, ws.Cells[i, j].GetFormat().Value.FormatStringInfo.FormatType.ToString() + "|" + ws.Cells[i, j].GetFormat().Value.FormatString.ToString());
-							if (startFormat && valFormat[j] == "Empty")
+							if (startFormat && typeEmpty)
 							{
 								var testT = ws.Cells[i, j].GetFormat().Value.FormatStringInfo.FormatType.ToString() + "|" + ws.Cells[i, j].GetFormat().Value.FormatString.ToString();
 								if (testT != "Empty") valFormat[j] = testT;
@@ -1446,6 +1447,8 @@ namespace BrameNo.UC
 		{
 			dgvList.DataSource = null;
 			dgvList.Rows.Clear();
+			valTypes.Clear();
+			valFormat.Clear();
 
 			DataTable dt = new DataTable();
 

@@ -268,12 +268,16 @@ namespace BrameNo.UC
             EHCommon.SendInfo sendInfo = new BrameNo.EHCommon.SendInfo();
             sendInfo.SendInfoH += new EHCommon.SendInfo.SendInfoHandler(sendInfo_SendInfoH);
 
+            // Send stays disabled while the message goes out, and after a success, so a second
+            // click cannot send it again.
+            btnSend.Enabled = false;
             info = await MailSender.SendMailMsg(sendInfo, mailPars, mailMsg);
             // Only the exact string "OK" counts as success. Any other text is shown to the user as
             // the error.
             if (info != "OK")
             {
                 ok = false;
+                btnSend.Enabled = true;
                 rtbxInfo.Text = info;
                 rtbxInfo.BackColor = Color.LightPink;
             }
@@ -341,6 +345,7 @@ namespace BrameNo.UC
             FMailParameters fMailParameters = new FMailParameters();
             // Blocks until the dialog closes, and only then are the settings read back.
             fMailParameters.ShowDialog();
+            fMailParameters.Dispose();
             ReadMailPars();
         }
 

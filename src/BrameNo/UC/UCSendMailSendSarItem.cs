@@ -267,6 +267,9 @@ namespace BrameNo.UC
             // when the send fails. A save error is only shown and does not stop the send.
             MailInfoUpdate();
 
+            // Send stays disabled while the mail goes out, and after a success, so a second
+            // click cannot send it again.
+            btnSend.Enabled = false;
             // Awaited on the UI thread. sendInfo_SendInfoH may update rtbxInfo, tbxFrom and
             // mailPars while the send runs.
             string rez = await BrameNo.Common.MailSender.SendMailMsg(sendInfo, mailPars, msg);
@@ -274,6 +277,7 @@ namespace BrameNo.UC
             if (!(rez == "OK"))
             {
                 ok = false;
+                btnSend.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 rtbxInfo.Text = rez;
                 // Stores the values from mailPars at send time. These reflect any settings
@@ -438,6 +442,7 @@ namespace BrameNo.UC
         {
             FMailParameters f = new FMailParameters();
             f.ShowDialog();
+            f.Dispose();
             // Reloads the settings whether the dialog was confirmed or cancelled.
             ReadMailPars();
         }

@@ -73,6 +73,26 @@ namespace BrameNo.UC
             rtbxInfo.TabIndex = 0;
             rtbxInfo.Text = "";
             // 
+            // btnSend
+            // 
+            btnSend.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            btnSend.Location = new System.Drawing.Point(160, 501);
+            btnSend.Name = "btnSend";
+            btnSend.Size = new System.Drawing.Size(196, 39);
+            btnSend.TabIndex = 0;
+            btnSend.Text = "Siųsti";
+            btnSend.UseVisualStyleBackColor = true;
+            // 
+            // btnCancel
+            // 
+            btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            btnCancel.Location = new System.Drawing.Point(359, 501);
+            btnCancel.Name = "btnCancel";
+            btnCancel.Size = new System.Drawing.Size(128, 39);
+            btnCancel.TabIndex = 1;
+            btnCancel.Text = "Atsisakyti";
+            btnCancel.UseVisualStyleBackColor = true;
+            // 
             // lblKitaInfo
             // 
             lblKitaInfo.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Bottom;
@@ -198,6 +218,34 @@ namespace BrameNo.UC
             gbxMessage.TabStop = false;
             gbxMessage.Text = "Siunčiamas el. laiškas";
             // 
+            // btnRemove
+            // 
+            btnRemove.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            btnRemove.Location = new System.Drawing.Point(410, 313);
+            btnRemove.Name = "btnRemove";
+            btnRemove.Size = new System.Drawing.Size(57, 23);
+            btnRemove.TabIndex = 8;
+            btnRemove.Text = "Išmesti";
+            btnRemove.UseVisualStyleBackColor = true;
+            // 
+            // btnAdd
+            // 
+            btnAdd.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            btnAdd.Location = new System.Drawing.Point(410, 291);
+            btnAdd.Name = "btnAdd";
+            btnAdd.Size = new System.Drawing.Size(57, 23);
+            btnAdd.TabIndex = 7;
+            btnAdd.Text = "Pridėti";
+            btnAdd.UseVisualStyleBackColor = true;
+            // 
+            // lbxAttachments
+            // 
+            lbxAttachments.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            lbxAttachments.Location = new System.Drawing.Point(9, 293);
+            lbxAttachments.Name = "lbxAttachments";
+            lbxAttachments.Size = new System.Drawing.Size(397, 43);
+            lbxAttachments.TabIndex = 6;
+            // 
             // tbxSubject
             // 
             tbxSubject.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -313,6 +361,23 @@ namespace BrameNo.UC
             lblFrom.Size = new System.Drawing.Size(82, 13);
             lblFrom.TabIndex = 0;
             lblFrom.Text = "Siuntėjas (From)";
+            // 
+            // UCSendMailSendSarItemAuto
+            // 
+            Controls.Add(gbxMessage);
+            Controls.Add(gbxServer);
+            Controls.Add(lblKitaInfo);
+            Controls.Add(btnCancel);
+            Controls.Add(btnSend);
+            Controls.Add(rtbxInfo);
+            Name = "UCSendMailSendSarItemAuto";
+            Size = new System.Drawing.Size(500, 550);
+            gbxServer.ResumeLayout(false);
+            gbxServer.PerformLayout();
+            gbxMessage.ResumeLayout(false);
+            gbxMessage.PerformLayout();
+            ResumeLayout(false);
+            PerformLayout();
         }
 
         #endregion
