@@ -223,7 +223,7 @@ namespace ZalviVex.Email
                 var graphMessage = new Microsoft.Graph.Me.SendMail.SendMailPostRequestBody
                 {
                     Message = message,
-                    SaveToSentItems = true
+                    SaveToSentItems = saveToSentItems
                 };
 
                 // Builds a Graph client for this one call around the token acquired above.
@@ -324,6 +324,7 @@ namespace ZalviVex.Email
                                     }
                                     catch (Microsoft.Graph.ServiceException ex)
                                     {
+                                        return "Err: " + ex.Message;
                                     }
                                 }
                             }
@@ -363,7 +364,7 @@ namespace ZalviVex.Email
                 var graphMessage = new Microsoft.Graph.Users.Item.SendMail.SendMailPostRequestBody
                 {
                     Message = message,
-                    SaveToSentItems = true
+                    SaveToSentItems = saveToSentItems
                 };
 
                 // sendFromEmail may be a user principal name or a user object ID; the users path
@@ -445,6 +446,7 @@ namespace ZalviVex.Email
                                     }
                                     catch (Microsoft.Graph.ServiceException ex)
                                     {
+                                        return "Err: " + ex.Message;
                                     }
                                 }
                             }
